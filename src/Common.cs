@@ -101,7 +101,8 @@ namespace XA_PT1
                 //Device
                 this.nDevLead = Win32Api.GetPrivateProfileInt("Device", "Lead", 0, file);
                 // A missing file or key gives 0 for each integer setting and an empty string for
-                // Size and Speed.
+                // Size and Speed. Size, Speed and Stroke are the saved model's strings and stroke
+                // value; SelectSavedDevice turns them into list indices.
                 this.nDevPPR = Win32Api.GetPrivateProfileInt("Device", "PPR", 0, file);
                 Win32Api.GetPrivateProfileString("Device", "Size", "", this.strDevSize, (uint)256, file);
                 Win32Api.GetPrivateProfileString("Device", "Speed", "", this.strDevSpeed, (uint)256, file);
@@ -182,6 +183,85 @@ namespace XA_PT1
                     Win32Api.WritePrivateProfileString("Other", "WithPG", this.nWithPG.ToString(), file);
                 }
 
+            }
+
+            /// <summary>
+            /// 保存機種のインデックス変換: turns the Size, Speed and Stroke that ReadIni read into
+            /// the indices of g_arrDeviceList that nDevSize, nDevSpeed and nDevStroke hold. A model
+            /// that the list lacks leaves them as they are.
+            /// </summary>
+            public void SelectSavedDevice()
+            {
+                for (int i = 0; i < g_arrDeviceList.Count; i++)
+                {
+                    Common.DeviceSize DevSize = (Common.DeviceSize)g_arrDeviceList[i];
+                    for (int j = 0; j < DevSize.arrSpeedList.Count; j++)
+                    {
+                        Common.DeviceSpeed DevSpeed = (Common.DeviceSpeed)DevSize.arrSpeedList[j];
+                        for (int k = 0; k < DevSpeed.arrDetailList.Count; k++)
+                        {
+                            if (DevSize.strSize.Trim() == this.strDevSize.ToString()
+                                && DevSpeed.strSpeed == this.strDevSpeed.ToString()
+                                && ((Common.DeviceDetail)DevSpeed.arrDetailList[k]).nStroke == this.nDevStroke)
+                            {
+                                this.nDevSize = i;
+                                this.nDevSpeed = j;
+                                this.nDevStroke = k;
+                                frmMain.TypeRR = (DevSpeed.strSpeed == "R");
+                                return;
+                            }
+                        }
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// 機種リスト読込処理: one line a model, "size,speed," then DeviceDetail's fields in their
+        /// order. A missing file leaves the list empty.
+        /// </summary>
+        public static void ReadDeviceList()
+        {
+            string file =
+                System.Windows.Forms.Application.StartupPath + "\\" + D_DEVICE_LIST_FILE;
+
+            g_arrDeviceList.Clear();
+            if (!System.IO.File.Exists(file))
+            {
+                return;
+            }
+            DeviceSize DevSize = null;
+            DeviceSpeed DevSpeed = null;
+            foreach (string line in System.IO.File.ReadAllLines(file))
+            {
+                string[] item = line.Split(',');
+                if (item.Length < 10)
+                {
+                    continue;
+                }
+                if (DevSize == null || DevSize.strSize != item[0])
+                {
+                    DevSize = new DeviceSize();
+                    DevSize.strSize = item[0];
+                    g_arrDeviceList.Add(DevSize);
+                    DevSpeed = null;
+                }
+                if (DevSpeed == null || DevSpeed.strSpeed != item[1])
+                {
+                    DevSpeed = new DeviceSpeed();
+                    DevSpeed.strSpeed = item[1];
+                    DevSize.arrSpeedList.Add(DevSpeed);
+                }
+                DeviceDetail DevDetail = new DeviceDetail();
+                DevDetail.nStroke = int.Parse(item[2]);
+                DevDetail.nMaxPulse = long.Parse(item[3]);
+                DevDetail.nLead = int.Parse(item[4]);
+                DevDetail.nPPR = int.Parse(item[5]);
+                DevDetail.bPgType = (item[6] == "1");
+                DevDetail.nVtype = int.Parse(item[7]);
+                DevDetail.nElectric = int.Parse(item[8]);
+                DevDetail.nWideSlider = int.Parse(item[9]);
+                DevSpeed.arrDetailList.Add(DevDetail);
             }
         }
         #endregion

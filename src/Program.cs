@@ -24,7 +24,9 @@ namespace XA_PT1
             {
                 Common.g_OsType = (int)Common.OS_Type.English;
             }
+            Common.ReadDeviceList();
             Common.g_DeviceData.ReadIni();
+            Common.g_DeviceData.SelectSavedDevice();
 
             Application.Run(new frmMain());
         }

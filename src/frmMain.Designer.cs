@@ -45,6 +45,7 @@ namespace XA_PT1
             this.mnuDeviceSelect.Name = "mnuDeviceSelect";
             this.mnuDeviceSelect.Tag = "1401";
             this.mnuDeviceSelect.Text = "機種選択";
+            this.mnuDeviceSelect.Click += new System.EventHandler(this.mnuDeviceSelect_Click);
 
             this.mnuCollation.Name = "mnuCollation";
             this.mnuCollation.Tag = "2300";

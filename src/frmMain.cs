@@ -38,5 +38,37 @@ namespace XA_PT1
             }
         }
 
+        /// <summary>
+        /// 機種選択: saves the chosen model and resets the rows for it. Cancel changes nothing.
+        /// </summary>
+        private void mnuDeviceSelect_Click(object sender, EventArgs e)
+        {
+            using (FrmDeviceSelect frm = new FrmDeviceSelect())
+            {
+                if (frm.ShowDialog(this) != DialogResult.OK || frm.ActSize < 0)
+                {
+                    return;
+                }
+                Common.DeviceData data = Common.g_DeviceData;
+                Common.DeviceSize DevSize = (Common.DeviceSize)Common.g_arrDeviceList[frm.ActSize];
+                Common.DeviceSpeed DevSpeed = (Common.DeviceSpeed)DevSize.arrSpeedList[frm.Speed];
+                Common.DeviceDetail DevDetail = (Common.DeviceDetail)DevSpeed.arrDetailList[frm.Stroke];
+                data.nDevSize = frm.ActSize;
+                data.nDevSpeed = frm.Speed;
+                data.nDevStroke = frm.Stroke;
+                data.nDevLead = DevDetail.nLead;
+                data.nDevPPR = DevDetail.nPPR;
+                data.nDevMaxPulse = DevDetail.nMaxPulse;
+                data.nWithPG = frm.Encoder ? 1 : 0;
+                data.nWideSlider = frm.WideSlider ? 1 : 0;
+                data.bInitFlg = true;
+                data.WriteIni();
+                for (int i = 0; i < Common.D_POS_MAX; i++)
+                {
+                    Common.g_PosData[i].Init(data);
+                }
+            }
+        }
+
     }
 }
