@@ -358,6 +358,35 @@ namespace XA_PT1
             public bool[] ErrCol = new bool[10];
             #endregion
         }
+
+        /// <summary>
+        /// ポジションデータ照合: one PosErrorData for each row whose compared values differ, with
+        /// ErrCol set in the column of each value that differs. Rows without a difference are
+        /// left out.
+        /// </summary>
+        public static ArrayList CollatePosData(PositionData[] p_PosData, PositionData[] p_CmpData)
+        {
+            ArrayList arrError = new ArrayList();
+            for (int i = 0; i < p_PosData.Length; i++)
+            {
+                PositionData pos = p_PosData[i];
+                PositionData cmp = p_CmpData[i];
+                PosErrorData err = new PosErrorData();
+                err.ErrCol[(int)PositionColumn.Vel] = (pos.nVel != cmp.nVel);
+                err.ErrCol[(int)PositionColumn.Acc] = (pos.nAcc != cmp.nAcc);
+                err.ErrCol[(int)PositionColumn.Way] = (pos.nWay != cmp.nWay);
+                err.ErrCol[(int)PositionColumn.Position] = (pos.dPosition != cmp.dPosition);
+                err.ErrCol[(int)PositionColumn.Out] = (pos.nOut != cmp.nOut);
+                err.ErrCol[(int)PositionColumn.PushForce] = (pos.nPushForce != cmp.nPushForce);
+                err.ErrCol[(int)PositionColumn.PushPos] = (pos.nPushPos != cmp.nPushPos);
+                if (Array.IndexOf(err.ErrCol, true) >= 0)
+                {
+                    err.nIdx = i;
+                    arrError.Add(err);
+                }
+            }
+            return arrError;
+        }
         /// <summary>エラーデータ クラス</summary>
         public class ErrorData
         {

@@ -50,6 +50,7 @@ namespace XA_PT1
             this.mnuCollation.Name = "mnuCollation";
             this.mnuCollation.Tag = "2300";
             this.mnuCollation.Text = "照合";
+            this.mnuCollation.Click += new System.EventHandler(this.mnuCollation_Click);
 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;

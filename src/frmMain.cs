@@ -70,5 +70,25 @@ namespace XA_PT1
             }
         }
 
+        /// <summary>
+        /// 照合: verifies the rows against their copy and shows where they differ, or that they
+        /// match.
+        /// </summary>
+        private void mnuCollation_Click(object sender, EventArgs e)
+        {
+            System.Collections.ArrayList arrError = Common.CollatePosData(Common.g_PosData, Common.g_TmpPosData);
+            if (arrError.Count == 0)
+            {
+                Common.DispMessage(2305);
+                return;
+            }
+            using (FrmCollationRst frm = new FrmCollationRst())
+            {
+                frm.CollationFlg = true;
+                frm.DataArray = arrError;
+                frm.ShowDialog(this);
+            }
+        }
+
     }
 }

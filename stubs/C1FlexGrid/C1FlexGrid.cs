@@ -32,6 +32,7 @@ namespace C1.Win.C1FlexGrid
             grid.AllowUserToDeleteRows = false;
             grid.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
             grid.RowHeadersWidthSizeMode = DataGridViewRowHeadersWidthSizeMode.DisableResizing;
+            grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
             Controls.Add(grid);
             Rows = new RowCollection(this);
             Cols = new ColumnCollection(this);
@@ -127,7 +128,7 @@ namespace C1.Win.C1FlexGrid
                 set
                 {
                     defaultSize = value;
-                    owner.grid.RowTemplate.Height = Math.Max(value, owner.Font.Height + 10);
+                    owner.grid.RowTemplate.Height = Math.Max(value, owner.Font.Height + 6);
                 }
             }
 

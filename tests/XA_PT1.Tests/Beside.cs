@@ -30,24 +30,27 @@ namespace XA_PT1.Tests
             }
         }
 
-        /// <summary>Runs act on the next modal dialog, from inside its message loop.</summary>
-        public static void WhenDialogOpens(Action<Form> act)
+        /// <summary>Runs open, and act on the modal dialog it shows, from inside its message loop.</summary>
+        public static void OnDialog(Action open, Action<Form> act)
         {
-            Timer timer = new Timer();
-            timer.Interval = 50;
-            timer.Tick += (sender, e) =>
+            using (Timer timer = new Timer())
             {
-                foreach (Form form in Application.OpenForms)
+                timer.Interval = 50;
+                timer.Tick += (sender, e) =>
                 {
-                    if (form.Modal)
+                    foreach (Form form in Application.OpenForms)
                     {
-                        timer.Dispose();
-                        act(form);
-                        return;
+                        if (form.Modal)
+                        {
+                            timer.Stop();
+                            act(form);
+                            return;
+                        }
                     }
-                }
-            };
-            timer.Start();
+                };
+                timer.Start();
+                open();
+            }
         }
 
         /// <summary>Opens the main window as the start does, with fresh device data.</summary>

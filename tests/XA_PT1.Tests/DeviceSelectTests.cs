@@ -61,7 +61,7 @@ namespace XA_PT1.Tests
             {
                 using (frmMain main = Beside.StartMainWindow())
                 {
-                    Beside.WhenDialogOpens(form =>
+                    Beside.OnDialog(main.MainMenuStrip.Items[0].PerformClick, form =>
                     {
                         FrmDeviceSelect frm = (FrmDeviceSelect)form;
                         frm.cmbDeviceSize.SelectedIndex = 4;
@@ -70,7 +70,6 @@ namespace XA_PT1.Tests
                         frm.chkDevPgUse.Checked = true;
                         frm.btnOK.PerformClick();
                     });
-                    main.MainMenuStrip.Items[0].PerformClick();
                 }
                 Assert.Equal(Common.D_INIT_ACC_42D, Common.g_PosData[0].nAcc);
                 string text = File.ReadAllText(ini);
@@ -92,17 +91,16 @@ namespace XA_PT1.Tests
         [Fact]
         public void EmptyListLeavesTheCombosEmptyAndOkChangesNothing()
         {
-            Common.g_arrDeviceList.Clear();
+            Common.ReadDeviceList();   // no list file beside the program
             int items = -1;
             using (frmMain main = Beside.StartMainWindow())
             {
-                Beside.WhenDialogOpens(form =>
+                Beside.OnDialog(main.MainMenuStrip.Items[0].PerformClick, form =>
                 {
                     FrmDeviceSelect frm = (FrmDeviceSelect)form;
                     items = frm.cmbDeviceSize.Items.Count + frm.cmbDeviceSpeed.Items.Count + frm.cmbDeviceStroke.Items.Count;
                     frm.btnOK.PerformClick();
                 });
-                main.MainMenuStrip.Items[0].PerformClick();
             }
             Assert.Equal(0, items);
             Assert.False(Common.g_DeviceData.bInitFlg);
