@@ -195,14 +195,20 @@ namespace XA_PT1
                 for (int i = 0; i < g_arrDeviceList.Count; i++)
                 {
                     Common.DeviceSize DevSize = (Common.DeviceSize)g_arrDeviceList[i];
+                    if (DevSize.strSize.Trim() != this.strDevSize.ToString())
+                    {
+                        continue;
+                    }
                     for (int j = 0; j < DevSize.arrSpeedList.Count; j++)
                     {
                         Common.DeviceSpeed DevSpeed = (Common.DeviceSpeed)DevSize.arrSpeedList[j];
+                        if (DevSpeed.strSpeed != this.strDevSpeed.ToString())
+                        {
+                            continue;
+                        }
                         for (int k = 0; k < DevSpeed.arrDetailList.Count; k++)
                         {
-                            if (DevSize.strSize.Trim() == this.strDevSize.ToString()
-                                && DevSpeed.strSpeed == this.strDevSpeed.ToString()
-                                && ((Common.DeviceDetail)DevSpeed.arrDetailList[k]).nStroke == this.nDevStroke)
+                            if (((Common.DeviceDetail)DevSpeed.arrDetailList[k]).nStroke == this.nDevStroke)
                             {
                                 this.nDevSize = i;
                                 this.nDevSpeed = j;
