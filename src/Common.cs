@@ -73,11 +73,11 @@ namespace XA_PT1
 
             /// <summary>
             /// StringBuilder so GetPrivateProfileString can fill it; ReadIni passes 256 as the
-            /// buffer size.
+            /// buffer size, so each holds 256 characters.
             /// </summary>
-            public StringBuilder strDevSize = new StringBuilder();
+            public StringBuilder strDevSize = new StringBuilder(256);
 
-            public StringBuilder strDevSpeed = new StringBuilder();
+            public StringBuilder strDevSpeed = new StringBuilder(256);
 
             /// <summary>装置型式</summary>
             public string strDeviceName = "";

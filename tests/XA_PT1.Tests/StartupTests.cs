@@ -61,7 +61,7 @@ namespace XA_PT1.Tests
         {
             // Section and key names in another case still match, as on Windows.
             string file = Path.Combine(Application.StartupPath, Common.D_INI_FILE);
-            File.WriteAllText(file, "[Device]\r\nLead=6\r\nPPR= 800\r\nSize=42\r\nSpeed=D\r\nStroke=100\r\n"
+            File.WriteAllText(file, "[Device]\r\nLead=6\r\nPPR= 800\r\nSize=42\r\nSpeed=D with brake and PG\r\nStroke=100\r\n"
                 + "[Display]\r\nLanguage=1\r\n[other]\r\nwithpg=1\r\n");
             Common.DeviceData data = new Common.DeviceData();
             Common.g_OsType = (int)Common.OS_Type.Japanese;
@@ -74,7 +74,7 @@ namespace XA_PT1.Tests
                 File.Delete(file);
             }
             Assert.Equal(new[] { 6, 800, 100, 1 }, new[] { data.nDevLead, data.nDevPPR, data.nDevStroke, data.nWithPG });
-            Assert.Equal("42/D", data.strDevSize + "/" + data.strDevSpeed);
+            Assert.Equal("42/D with brake and PG", data.strDevSize + "/" + data.strDevSpeed);
             Assert.Equal(Common.D_LANGUAGE_OFFSET, Common.LangResBase);
 
             data = new Common.DeviceData();
