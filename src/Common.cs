@@ -104,8 +104,8 @@ namespace XA_PT1
                 // Size and Speed. Size, Speed and Stroke are the saved model's strings and stroke
                 // value; SelectSavedDevice turns them into list indices.
                 this.nDevPPR = Win32Api.GetPrivateProfileInt("Device", "PPR", 0, file);
-                Win32Api.GetPrivateProfileString("Device", "Size", "", this.strDevSize, (uint)256, file);
-                Win32Api.GetPrivateProfileString("Device", "Speed", "", this.strDevSpeed, (uint)256, file);
+                Win32Api.GetPrivateProfileString("Device", "Size", "", this.strDevSize, 256, file);
+                Win32Api.GetPrivateProfileString("Device", "Speed", "", this.strDevSpeed, 256, file);
                 this.nDevStroke = Win32Api.GetPrivateProfileInt("Device", "Stroke", 0, file);
                 //Display
                 this.nLanguage = Win32Api.GetPrivateProfileInt("Display", "Language", 0, file);
@@ -119,7 +119,7 @@ namespace XA_PT1
                 this.nWithPG = Win32Api.GetPrivateProfileInt("Other", "WithPG", 0, file);
 
                 //言語リソース計算
-                if ((Common.g_OsType == (int)Common.OS_Type.Japanese)) 
+                if (Common.g_OsType == (int)Common.OS_Type.Japanese)
                 {
                     // Language values follow OS_Type, so 0, which is also the value when the key
                     // is missing, selects Japanese. A non-Japanese OS always gets English whatever
@@ -304,7 +304,6 @@ namespace XA_PT1
             /// </summary>
             public PositionData( Common.PositionData p_Previous )
             {
-                this.strTransData = p_Previous.strTransData;
                 this.strTransData = p_Previous.strTransData;
                 this.nVel = p_Previous.nVel;
                 this.nAcc = p_Previous.nAcc;
@@ -776,7 +775,7 @@ namespace XA_PT1
             
             // The key is "RES" plus the number with the language base added, zero-padded to seven
             // digits. Example: 42 in English gives "RES0010042".
-            string strNo = "RES" + (((int)(p_nResNo + Common.LangResBase)).ToString("0000000"));
+            string strNo = "RES" + (p_nResNo + Common.LangResBase).ToString("0000000");
             //リソースファイルから対応する文字列を取得する
             strResource = Properties.Resources.ResourceManager.GetString(strNo);
             
@@ -905,9 +904,8 @@ namespace XA_PT1
                     {
                         InitControlMenu(tsmiCntCtrl.DropDownItems);
                     }
-                    
-                    if(tsmiCntCtrl!=null)
-                        tsmiCntCtrl.Text = GetTextFromTag(tsmiCntCtrl.Tag, tsmiCntCtrl.Text);
+
+                    tsmiCntCtrl.Text = GetTextFromTag(tsmiCntCtrl.Tag, tsmiCntCtrl.Text);
                 }
             }
         }
