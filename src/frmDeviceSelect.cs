@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Windows.Forms;
-using XA_PT1;
 
 namespace XA_PT1
 {
@@ -318,8 +317,8 @@ namespace XA_PT1
 			int nSize = cmbDeviceSize.SelectedIndex;
 			if (nSize >= 0 && nSize < Common.g_arrDeviceList.Count)
 			{
-				Common.DeviceSize deviceInfo = new Common.DeviceSize();
-				Common.DeviceSpeed speedData = new Common.DeviceSpeed();
+				Common.DeviceSize deviceInfo;
+				Common.DeviceSpeed speedData;
 				deviceInfo = (Common.DeviceSize)Common.g_arrDeviceList[nSize];					
 				cmbDeviceSpeed.Items.Clear();
 				for (i = 0;i < deviceInfo.arrSpeedList.Count;i++) {
@@ -341,9 +340,9 @@ namespace XA_PT1
 			int nSpeed = cmbDeviceSpeed.SelectedIndex;
 			if (nSize >= 0 && nSize < Common.g_arrDeviceList.Count)
 			{
-				Common.DeviceSize deviceInfo = new Common.DeviceSize();
-				Common.DeviceSpeed speedData = new Common.DeviceSpeed();
-				Common.DeviceDetail deviceDetail = new Common.DeviceDetail();
+				Common.DeviceSize deviceInfo;
+				Common.DeviceSpeed speedData;
+				Common.DeviceDetail deviceDetail;
 				cmbDeviceStroke.Items.Clear();
 				deviceInfo = (Common.DeviceSize)Common.g_arrDeviceList[nSize];		
 				// Only the size index is range-checked; the speed and stroke indices are taken as
@@ -371,9 +370,9 @@ namespace XA_PT1
 			int nStroke = cmbDeviceStroke.SelectedIndex;
 			if (nSize >= 0 && nSize < Common.g_arrDeviceList.Count)
 			{
-				Common.DeviceSize deviceInfo = new Common.DeviceSize();
-				Common.DeviceSpeed speedData = new Common.DeviceSpeed();
-				Common.DeviceDetail deviceDetail = new Common.DeviceDetail();
+				Common.DeviceSize deviceInfo;
+				Common.DeviceSpeed speedData;
+				Common.DeviceDetail deviceDetail;
 				deviceInfo = (Common.DeviceSize)Common.g_arrDeviceList[nSize];		
 				speedData = (Common.DeviceSpeed)deviceInfo.arrSpeedList[nSpeed];
 				deviceDetail = (Common.DeviceDetail)speedData.arrDetailList[nStroke];
@@ -381,8 +380,8 @@ namespace XA_PT1
 				// Replaces the designer Tag with 1 or 0 so the Encoder getter can cast it to int.
 				chkDevPgUse.Tag = Convert.ToInt32(deviceDetail.bPgType);
 				// The box shows only for nWideSlider equal to 1, and the raw value is kept in Tag.
-				chkWideSlider.Visible = (deviceDetail.nWideSlider == 1) ? true : false;
-				chkWideSlider.Tag = Convert.ToInt32(deviceDetail.nWideSlider);
+				chkWideSlider.Visible = (deviceDetail.nWideSlider == 1);
+				chkWideSlider.Tag = deviceDetail.nWideSlider;
 			}
 		}
 
@@ -420,9 +419,9 @@ namespace XA_PT1
 			// With an empty list, every combo stays empty and ActSize, Speed and Stroke return -1.
 			if (p_arrList.Count > 0)
 			{
-				Common.DeviceSize deviceInfo = new Common.DeviceSize();
-				Common.DeviceSpeed speedData = new Common.DeviceSpeed();
-				Common.DeviceDetail deviceDetail = new Common.DeviceDetail();
+				Common.DeviceSize deviceInfo;
+				Common.DeviceSpeed speedData;
+				Common.DeviceDetail deviceDetail;
 				for (i = 0;i < p_arrList.Count;i++)
 				{
 					deviceInfo = (Common.DeviceSize)p_arrList[i];
@@ -463,7 +462,7 @@ namespace XA_PT1
 				cmbDeviceStroke.SelectedIndex = nSelectIndex;
 				// Only nWithPG equal to 1 checks the box; its visibility comes from the stroke
 				// handler.
-				chkDevPgUse.Checked = (Common.g_DeviceData.nWithPG == 1) ? true : false;
+				chkDevPgUse.Checked = (Common.g_DeviceData.nWithPG == 1);
 			}
 		}
 		/// <summary>
