@@ -38,7 +38,7 @@ namespace XA_PT1
 
             InitGridColumn();
 
-            if (Common.g_OsType == 1)
+            if (Common.g_OsType == (int)Common.OS_Type.English)
             {
                 this.Size = new Size(this.Size.Width, this.Size.Height + 30);
             }
@@ -76,32 +76,32 @@ namespace XA_PT1
             // one leaves only the header row.
             for (int i = 0; i < this.DataArray.Count; i++)
             {
-                Common.PosErrorData pet = (Common.PosErrorData)this.DataArray[i];
+                Common.PosErrorData posError = (Common.PosErrorData)this.DataArray[i];
 
                 this.flgData.Rows.Add();
                 // The row caption is nIdx shown 1-based.
-                this.flgData.Rows[i + 1].Caption = Convert.ToString(pet.nIdx + 1);
+                this.flgData.Rows[i + 1].Caption = Convert.ToString(posError.nIdx + 1);
                 // Entries whose group exceeds D_GROUP_NUM show "-" instead of a group-position
                 // pair. Otherwise the group is nIdx / D_GROUP_NUM and the position is the 1-based
                 // remainder: if D_GROUP_NUM were 10, nIdx 23 would show "2-4".
-                if (pet.nIdx / Common.D_GROUP_NUM > Common.D_GROUP_NUM)
+                if (posError.nIdx / Common.D_GROUP_NUM > Common.D_GROUP_NUM)
                 {
                     this.flgData.SetData(i + 1, 1, "-");
                 }
                 else
                 {
-                    iPos = pet.nIdx / Common.D_GROUP_NUM;
+                    iPos = posError.nIdx / Common.D_GROUP_NUM;
                     sTmp = iPos.ToString() + "-";
-                    iPos = pet.nIdx % Common.D_GROUP_NUM + 1;
+                    iPos = posError.nIdx % Common.D_GROUP_NUM + 1;
                     sTmp += iPos.ToString();
                     this.flgData.SetData(i + 1, 1, sTmp);
                 }
                 
                 // Grid columns 2 to 8 hold the seven compared values, and ErrCol is indexed by
                 // grid column, so it needs at least 9 entries; entries 0 and 1 are not read.
-                for(int j=2; j<9; j++)
+                for(int j=(int)Common.PositionColumn.Vel; j<(int)Common.PositionColumn.Comment; j++)
                 {
-                    if (true == pet.ErrCol[j])
+                    if (true == posError.ErrCol[j])
                     {
                         this.flgData.SetCellStyle(i + 1, j, cell);
                         this.flgData.SetData(i + 1, j, "×");
